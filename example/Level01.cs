@@ -31,11 +31,11 @@ public class Level01 {
 		follow.Update();
 		Rigidbody body = roll.GetComponent<Rigidbody>();
 		Transform at = roll.transform;
-		float top = at.position.y;
+		float before = at.position.y;
 		body.velocity.x = -body.angularVelocity.z * 0.5f; // Rolling without slipping, radius 0.5
 		body.velocity.y -= 9.81f * Time.deltaTime;
 		at.position = at.position + body.velocity * Time.deltaTime;
-		if (top >= 0.5f && at.position.y <= 0.5f && Math.Abs(at.position.x) <= 5) { // The platform holds the ball
+		if (before >= 0.5f && at.position.y <= 0.5f && Math.Abs(at.position.x) <= 5) { // The platform holds the ball
 			at.position.y = 0.5f;
 			body.velocity.y = 0;
 			roll.OnCollisionStay();
