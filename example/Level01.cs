@@ -29,6 +29,7 @@ public class Level01 {
 		roll.Update();
 		health.Update();
 		follow.Update();
+		roll.FixedUpdate();
 		Rigidbody body = roll.GetComponent<Rigidbody>();
 		Transform at = roll.transform;
 		float before = at.position.y;

@@ -28,10 +28,10 @@ public class BallController : MonoBehaviour {
 			}
 		}
 
-		// Cleared again by OnCollisionStay, which runs after Update, so a jump is only allowed if
-		// the ball touched something during the last physics step.
-		isFalling = true; // Assume the ball is falling until it touches a platform again (see OnCollisionStay)
+	}
 
+	public virtual void FixedUpdate () { // Every physics step, before OnCollisionStay
+		isFalling = true; // Assume the ball is falling until it touches a platform again (see OnCollisionStay)
 	}
 
 	public virtual void OnCollisionStay () { // As long as the ball is on a platform:

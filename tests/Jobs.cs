@@ -17,12 +17,16 @@ public class Jobs {
 	[Fact]
 	public void JumpOnlyAfterTouchingAPlatform () {
 		Rigidbody body = roll.GetComponent<Rigidbody>();
-		Input.keyDown = KeyCode.W;
+		Input.keyDown = KeyCode.None;
+		roll.FixedUpdate();
 		roll.OnCollisionStay();
+		roll.Update(); // A frame with no physics step
+		Input.keyDown = KeyCode.W;
 		roll.Update();
 		Assert.Equal(5, body.velocity.y);
 		body.velocity.y = 0;
-		roll.Update(); // In the air
+		roll.FixedUpdate(); // In the air
+		roll.Update();
 		Assert.Equal(0, body.velocity.y);
 	}
 
