@@ -18,7 +18,6 @@ public class Jobs {
 	public void JumpOnlyAfterTouchingAPlatform () {
 		Rigidbody body = roll.GetComponent<Rigidbody>();
 		Input.keyDown = KeyCode.None;
-		roll.FixedUpdate();
 		roll.OnCollisionStay();
 		roll.Update(); // A frame with no physics step
 		Input.keyDown = KeyCode.W;
